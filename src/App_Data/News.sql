@@ -1,0 +1,4 @@
+-- 新闻表, 95 条 (10 页, 每页 10 条)
+CREATE TABLE News (ID INTEGER PRIMARY KEY, Title TEXT);
+WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 95)
+INSERT INTO News (ID, Title) SELECT i, 'News ' || i FROM n;
