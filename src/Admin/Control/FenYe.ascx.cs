@@ -580,6 +580,8 @@ public partial class Control_FenYe : System.Web.UI.UserControl
                             HtmlTableCell TdLink = new HtmlTableCell();
                             LinkButton Link = new LinkButton();
                             Link = (LinkButton)this.FindControl("LinkButton" + i.ToString());
+                            TdLink = (HtmlTableCell)this.FindControl("TdLink" + i.ToString());
+                            TdLink.Visible = true;
                             Link.Text = (intNow - (Type + 1) + i).ToString();
                             Link.Enabled = true;
                             if (Link.Text == intNow.ToString())
@@ -764,7 +766,7 @@ public partial class Control_FenYe : System.Web.UI.UserControl
     }
     protected void Link1_Click(object sender, EventArgs e)
     {
-        intNow = Convert.ToInt16(Link1.Text);
+        intNow = 1;
         LinkPage();
     }
     protected void txtPage_TextChanged(object sender, EventArgs e)
