@@ -15,7 +15,7 @@ run: $(DB)
 
 # 测试页 tests/Pages 放在 src/ 的副本旁, 端口 8081 与 9001
 test: $(DB)
-	rm -rf build && mkdir build && cp -r src build/site
+	rm -rf build && mkdir build && cp -r src build/site && cp -r tests/Pages build/site/Test
 	sed 's/:8080/:8081/; s/:9000/:9001/; s/root src/root site/' conf/nginx.conf > build/nginx.conf
 	mcs -pkg:nunit -target:library -out:build/Tests.dll tests/*.cs
 	fastcgi-mono-server4 /applications=/:$(CURDIR)/build/site /socket=tcp:127.0.0.1:9001 & m=$$!; \

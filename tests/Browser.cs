@@ -84,6 +84,12 @@ public class Browser
         return all;
     }
 
+    //选中行的 ID
+    public string Selected()
+    {
+        return Regex.Match(Html, @"class=""sel""[^>]*>\s*(?:<td>\d+</td><td>)?News (\d+)<").Groups[1].Value;
+    }
+
     //分页条的文字, 不可点的加括号: "(首页) 〔 2 3 4 5 6 10 〕"
     public string Bar()
     {

@@ -57,4 +57,89 @@ public class FenYeTests
         b.Click("32");
         Assert.AreEqual("首页 〔 27 28 29 30 31 (32)", b.Bar());
     }
+
+    [TestCase("DataList1")]
+    [TestCase("GridView1")]
+    public void DataListAndGridView(string grid)
+    {
+        b.Get("/Test/List.aspx?grid=" + grid);
+        Assert.AreEqual("1-10", b.Rows());
+        b.Click("2");
+        Assert.AreEqual("11-20", b.Rows());
+    }
+
+    [Test]
+    public void GridInMasterPage()
+    {
+        b.Get("/Test/Master.aspx");
+        Assert.AreEqual("1-10", b.Rows());
+        b.Click("2");
+        Assert.AreEqual("11-20", b.Rows());
+    }
+
+    [Test]
+    public void JumpBox()
+    {
+        b.Get("/Admin/Default.aspx");
+        b.Type("txtPageNow", "4");
+        Assert.AreEqual("31-40", b.Rows());
+        b.Type("txtPageNow", "0");
+        Assert.AreEqual("1-10", b.Rows());
+        b.Type("txtPageNow", "99");
+        Assert.AreEqual("91-95", b.Rows());
+        Assert.AreEqual("共<b>95</b>记录 <b>10</b>/<b>10</b>页", b.Count());
+        b.Type("txtPageNow", "x");
+        Assert.AreEqual("1-10", b.Rows());
+    }
+
+    [Test]
+    public void RowsPerPage()
+    {
+        b.Get("/Admin/Default.aspx");
+        b.Click("3");
+        b.Type("txtPage", "5");
+        Assert.AreEqual("1-5", b.Rows());
+        Assert.AreEqual("共<b>95</b>记录 <b>1</b>/<b>19</b>页", b.Count());
+        b.Type("txtPage", "0");
+        Assert.AreEqual("1-10", b.Rows());
+        b.Type("txtPage", "5");
+        b.Type("txtPage", "x");
+        Assert.AreEqual("1-10", b.Rows());
+    }
+
+    [Test]
+    public void SelectedRowOnEachPage()
+    {
+        b.Get("/Test/List.aspx?grid=GridView1&select=7");
+        Assert.AreEqual("8", b.Selected());
+        b.Click("3");
+        Assert.AreEqual("28", b.Selected());
+        b.Click("10");
+        Assert.AreEqual("95", b.Selected());
+    }
+
+    [Test]
+    public void ListsKeepTheirOwnPage()
+    {
+        b.Get("/Admin/Default.aspx");
+        b.Click("3");
+        b.Get("/Test/List.aspx?grid=GridView1");
+        Assert.AreEqual("1-10", b.Rows());
+        b.Click("2");
+        b.Get("/Admin/Default.aspx");
+        Assert.AreEqual("21-30", b.Rows());
+        b.Get("/Test/List.aspx?grid=GridView1");
+        Assert.AreEqual("11-20", b.Rows());
+    }
+
+    [Test]
+    public void CallersHandlerAfterPageChange()
+    {
+        b.Get("/Test/List.aspx?grid=DataList1");
+        StringAssert.DoesNotContain("换页到", b.Html);
+        b.Click("2");
+        StringAssert.Contains("换页到2", b.Html);
+        b.Type("txtPageNow", "5");
+        StringAssert.Contains("换页到5", b.Html);
+    }
 }

@@ -659,6 +659,9 @@ public partial class Control_FenYe : System.Web.UI.UserControl
                 ViewBind();
             }
         }
+        //调用者的事件
+        if (function != null)
+            function(this, EventArgs.Empty);
     }
     #endregion
 
@@ -680,6 +683,9 @@ public partial class Control_FenYe : System.Web.UI.UserControl
                 ViewBind();
             }
         }
+        //调用者的事件
+        if (function != null)
+            function(this, EventArgs.Empty);
     }
     #endregion
     //事件
