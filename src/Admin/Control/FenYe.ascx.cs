@@ -304,8 +304,7 @@ public partial class Control_FenYe : System.Web.UI.UserControl
     {
         for (int i = 1; i < (Type + 1) * 2; i++)
         {
-            HtmlTableCell TdLink = new HtmlTableCell();
-            TdLink = (HtmlTableCell)this.FindControl("TdLink" + i.ToString());
+            HtmlTableCell TdLink = (HtmlTableCell)this.FindControl("TdLink" + i.ToString());
             TdLink.Visible = true;
         }
 
@@ -331,9 +330,7 @@ public partial class Control_FenYe : System.Web.UI.UserControl
         {
             _dataGrid = (DataGrid)this.Page.FindControl(this.GridName);
         }
-        string i = ArrFile;
-        string[] data;
-        data = i.Split(',');
+        string[] data = ArrFile.Split(',');
         DataTable pMenuOB = clsService.GetTable(TableName + Where, PageCount, intNow, data);
         if (pMenuOB == null) return;
         _dataGrid.DataSource = pMenuOB;
@@ -363,9 +360,7 @@ public partial class Control_FenYe : System.Web.UI.UserControl
         {
             _dataGrid = (DataList)this.Page.FindControl(this.GridName);
         }
-        string i = ArrFile;
-        string[] data;
-        data = i.Split(',');
+        string[] data = ArrFile.Split(',');
         DataTable pMenuOB = clsService.GetTable(TableName + Where, PageCount, intNow, data);
         _dataGrid.DataSource = pMenuOB;
         _dataGrid.DataBind();
@@ -395,9 +390,7 @@ public partial class Control_FenYe : System.Web.UI.UserControl
         {
             _dataGrid = (GridView)this.Page.FindControl(this.GridName);
         }
-        string i = ArrFile;
-        string[] data;
-        data = i.Split(',');
+        string[] data = ArrFile.Split(',');
         DataTable pMenuOB = clsService.GetTable(TableName + Where, PageCount, intNow, data);
 
   
@@ -432,8 +425,7 @@ public partial class Control_FenYe : System.Web.UI.UserControl
                     this.TDe.Visible = false;
                     for (int i = 1; i < (Type + 1) * 2; i++)
                     {
-                        HtmlTableCell TdLink = new HtmlTableCell();
-                        TdLink = (HtmlTableCell)this.FindControl("TdLink" + i.ToString());
+                        HtmlTableCell TdLink = (HtmlTableCell)this.FindControl("TdLink" + i.ToString());
                         TdLink.Visible = false;
                     }
 
@@ -448,9 +440,8 @@ public partial class Control_FenYe : System.Web.UI.UserControl
                     
                     for (int i = 1; i < (Type + 1) * 2; i++)
                     {
-                        HtmlTableCell TdLink = new HtmlTableCell();
-                        LinkButton Link = new LinkButton();
-                        Link = (LinkButton)this.FindControl("LinkButton" + i.ToString());
+                        HtmlTableCell TdLink;
+                        LinkButton Link = (LinkButton)this.FindControl("LinkButton" + i.ToString());
 
                         if ((Type + 1) > i)
                         {
@@ -477,9 +468,8 @@ public partial class Control_FenYe : System.Web.UI.UserControl
 
                     for (int i = 1; i < (Type + 1) * 2; i++)
                     {
-                        HtmlTableCell TdLink = new HtmlTableCell();
-                        LinkButton Link = new LinkButton();
-                        Link = (LinkButton)this.FindControl("LinkButton" + i.ToString());
+                        HtmlTableCell TdLink;
+                        LinkButton Link = (LinkButton)this.FindControl("LinkButton" + i.ToString());
                         if (this.Paging > i)
                         {
                             TdLink = (HtmlTableCell)this.FindControl("TdLink" + i.ToString());
@@ -509,9 +499,8 @@ public partial class Control_FenYe : System.Web.UI.UserControl
                         Link2.Text = this.Paging.ToString();
                         for (int i = 1; i < (Type + 1) * 2; i++)
                         {
-                            HtmlTableCell TdLink = new HtmlTableCell();
-                            LinkButton Link = new LinkButton();
-                            Link = (LinkButton)this.FindControl("LinkButton" + i.ToString());
+                            HtmlTableCell TdLink;
+                            LinkButton Link = (LinkButton)this.FindControl("LinkButton" + i.ToString());
                             if (i < (intNow + Type))
                             {
                                 TdLink = (HtmlTableCell)this.FindControl("TdLink" + i.ToString());
@@ -540,10 +529,9 @@ public partial class Control_FenYe : System.Web.UI.UserControl
                         this.TDe.Visible = false;
                         for (int i = 1; i < (Type + 1) * 2; i++)
                         {
-                            HtmlTableCell TdLink = new HtmlTableCell();
+                            HtmlTableCell TdLink;
 
-                            LinkButton Link = new LinkButton();
-                            Link = (LinkButton)this.FindControl("LinkButton" + i.ToString());
+                            LinkButton Link = (LinkButton)this.FindControl("LinkButton" + i.ToString());
                             if (i < this.Paging)
                             {
                                 TdLink = (HtmlTableCell)this.FindControl("TdLink" + i.ToString());
@@ -577,9 +565,8 @@ public partial class Control_FenYe : System.Web.UI.UserControl
                         Link2.Text = this.Paging.ToString();
                         for (int i = 1; i < (Type + 1) * 2; i++)
                         {
-                            HtmlTableCell TdLink = new HtmlTableCell();
-                            LinkButton Link = new LinkButton();
-                            Link = (LinkButton)this.FindControl("LinkButton" + i.ToString());
+                            HtmlTableCell TdLink;
+                            LinkButton Link = (LinkButton)this.FindControl("LinkButton" + i.ToString());
                             TdLink = (HtmlTableCell)this.FindControl("TdLink" + i.ToString());
                             TdLink.Visible = true;
                             Link.Text = (intNow - (Type + 1) + i).ToString();
@@ -598,9 +585,8 @@ public partial class Control_FenYe : System.Web.UI.UserControl
                         this.TDe.Visible = false;
                         for (int i = 1; i < (Type + 1) * 2; i++)
                         {
-                            HtmlTableCell TdLink = new HtmlTableCell();
-                            LinkButton Link = new LinkButton();
-                            Link = (LinkButton)this.FindControl("LinkButton" + i.ToString());
+                            HtmlTableCell TdLink;
+                            LinkButton Link = (LinkButton)this.FindControl("LinkButton" + i.ToString());
 
                             if (intNow >= Paging - (Type) + i)
                             {
