@@ -331,9 +331,9 @@ public partial class Control_FenYe : System.Web.UI.UserControl
             _dataGrid = (DataGrid)this.Page.FindControl(this.GridName);
         }
         string[] data = ArrFile.Split(',');
-        DataTable pMenuOB = clsService.GetTable(TableName + Where, PageCount, intNow, data);
-        if (pMenuOB == null) return;
-        _dataGrid.DataSource = pMenuOB;
+        DataTable dtPage = clsService.GetTable(TableName + Where, PageCount, intNow, data);
+        if (dtPage == null) return;
+        _dataGrid.DataSource = dtPage;
         _dataGrid.DataBind();
 
         if (SelectIndex >= _dataGrid.Items.Count)
@@ -351,26 +351,26 @@ public partial class Control_FenYe : System.Web.UI.UserControl
 
     public void ListBind()
     {
-        System.Web.UI.WebControls.DataList _dataGrid = null;
+        System.Web.UI.WebControls.DataList _dataList = null;
         if (IsMaster == 1)
         {
-            _dataGrid = (DataList)this.Page.Master.FindControl(this.MasterName).FindControl(this.GridName);
+            _dataList = (DataList)this.Page.Master.FindControl(this.MasterName).FindControl(this.GridName);
         }
         else
         {
-            _dataGrid = (DataList)this.Page.FindControl(this.GridName);
+            _dataList = (DataList)this.Page.FindControl(this.GridName);
         }
         string[] data = ArrFile.Split(',');
-        DataTable pMenuOB = clsService.GetTable(TableName + Where, PageCount, intNow, data);
-        _dataGrid.DataSource = pMenuOB;
-        _dataGrid.DataBind();
-        if (SelectIndex >= _dataGrid.Items.Count)
+        DataTable dtPage = clsService.GetTable(TableName + Where, PageCount, intNow, data);
+        _dataList.DataSource = dtPage;
+        _dataList.DataBind();
+        if (SelectIndex >= _dataList.Items.Count)
         {
-            _dataGrid.SelectedIndex = _dataGrid.Items.Count-1;
+            _dataList.SelectedIndex = _dataList.Items.Count-1;
         }
         else
         {
-            _dataGrid.SelectedIndex = SelectIndex;
+            _dataList.SelectedIndex = SelectIndex;
         }
 
         KongJian();
@@ -381,29 +381,29 @@ public partial class Control_FenYe : System.Web.UI.UserControl
 
     public void ViewBind()
     {
-        System.Web.UI.WebControls.GridView _dataGrid = null;
+        System.Web.UI.WebControls.GridView _gridView = null;
         if (IsMaster == 1)
         {
-            _dataGrid = (GridView)this.Page.Master.FindControl(this.MasterName).FindControl(this.GridName);
+            _gridView = (GridView)this.Page.Master.FindControl(this.MasterName).FindControl(this.GridName);
         }
         else
         {
-            _dataGrid = (GridView)this.Page.FindControl(this.GridName);
+            _gridView = (GridView)this.Page.FindControl(this.GridName);
         }
         string[] data = ArrFile.Split(',');
-        DataTable pMenuOB = clsService.GetTable(TableName + Where, PageCount, intNow, data);
+        DataTable dtPage = clsService.GetTable(TableName + Where, PageCount, intNow, data);
 
   
 
-        _dataGrid.DataSource = pMenuOB;
-        _dataGrid.DataBind();
-        if (SelectIndex >= _dataGrid.Rows.Count)
+        _gridView.DataSource = dtPage;
+        _gridView.DataBind();
+        if (SelectIndex >= _gridView.Rows.Count)
         {
-            _dataGrid.SelectedIndex = _dataGrid.Rows.Count-1;
+            _gridView.SelectedIndex = _gridView.Rows.Count-1;
         }
         else
         {
-            _dataGrid.SelectedIndex = SelectIndex;
+            _gridView.SelectedIndex = SelectIndex;
         }
         KongJian();
     }
