@@ -276,7 +276,7 @@ public partial class Control_FenYe : System.Web.UI.UserControl
     {
         if (!IsPostBack)
         {
-            Visible();
+            ShowLinks();
             txtPage.Text = PageCount.ToString();
             KongJian();
             if (ArrFile != "")
@@ -300,7 +300,7 @@ public partial class Control_FenYe : System.Web.UI.UserControl
         }
     }
 
-    protected void Visible()
+    protected void ShowLinks()
     {
         for (int i = 1; i < (Type + 1) * 2; i++)
         {
