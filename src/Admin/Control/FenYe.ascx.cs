@@ -166,7 +166,7 @@ public partial class Control_FenYe : System.Web.UI.UserControl
     }
     #endregion
 
-    #region //　　页数
+    #region //　　记录数
     public int Count
     {
         get
@@ -222,7 +222,7 @@ public partial class Control_FenYe : System.Web.UI.UserControl
     }
     #endregion
 
-    #region //　　字符数组|文件 
+    #region //　　字段, 以逗号分隔
     public string ArrFile
     {
         get
